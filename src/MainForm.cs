@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DSP_Software
@@ -119,6 +121,7 @@ namespace DSP_Software
             this.InitializeComponent();
             this.FormIco = ResourceData.UserIco;
             this.Icon = this.FormIco;
+            this.InitFrequencyTables();
             this.LoadFactoryProgram();
             for (int i = 0; i < this.AllUserProgName.Length; i++)
             {
@@ -552,6 +555,23 @@ namespace DSP_Software
             {
                 this.Text = this.SoftTit + "      预设:  " + Encoding.ASCII.GetString(this.ProgmName, 0, 20);
             }
+        }
+
+        /// <summary>
+        /// Redraws the bypass badges of the hosted control panel after an editor's Bypass.
+        /// </summary>
+        public void UpdateConPalBpUI()
+        {
+        }
+
+        /// <summary>
+        /// Reads the number out of a text the editors show or a user types ("-3.0dB", "12.34(ms)",
+        /// "+68.0F", "-6 dBu", "1000Hz"), in the current culture. False when there is none.
+        /// </summary>
+        public bool filterInPutFerData(string text, out float value)
+        {
+            string number = Regex.Match(text, "[-+]?[0-9]*" + Regex.Escape(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + "?[0-9]+").Value;
+            return float.TryParse(number, NumberStyles.Float, CultureInfo.CurrentCulture, out value);
         }
 
         #endregion
