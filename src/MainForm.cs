@@ -129,6 +129,7 @@ namespace DSP_Software
             }
             this.Device = new DspDevice(this.Pack_424C_Data());
             this.ConnectDevice();
+            this.UpdateAllXoverFill();
             this.SetLang();
         }
 
@@ -511,6 +512,7 @@ namespace DSP_Software
                     case SaveForm f: f.SetLang(); break;
                     case RecallForm f: f.SetLang(); break;
                     case FormEPName f: f.SetLang(); break;
+                    case FormXover f: f.SetLang(); break;
                 }
             }
         }
@@ -594,6 +596,7 @@ namespace DSP_Software
             {
                 this.RecallFg = false;
                 this.ReadDeviceProgm();
+                this.UpdateAllXoverFill();
                 this.SetTitle();
             }
             if (this.SaveFg)
