@@ -135,26 +135,30 @@ namespace DSP_Software
                 if (GainHot.Contains(e.X, e.Y))
                 {
                     // A click below the bar lowers the level by 5 tenths (0.5 dB) and a click
-                    // above raises it, clamped to -400 and 120.
+                    // above raises it, clamped to -400 and 120, and sends it as a drag does.
                     if (e.Y > 60f - pMainForm.ChVolume[ConID] * 0.4826923f)
                     {
                         if (pMainForm.ChVolume[ConID] > -395)
                         {
                             pMainForm.ChVolume[ConID] = (short) (pMainForm.ChVolume[ConID] - 5);
+                            pMainForm.UpdateDeviceGain((byte) ConID);
                             UpDateUI();
                             return;
                         }
                         pMainForm.ChVolume[ConID] = -400;
+                        pMainForm.UpdateDeviceGain((byte) ConID);
                         UpDateUI();
                         return;
                     }
                     if (pMainForm.ChVolume[ConID] < 115)
                     {
                         pMainForm.ChVolume[ConID] = (short) (pMainForm.ChVolume[ConID] + 5);
+                        pMainForm.UpdateDeviceGain((byte) ConID);
                         UpDateUI();
                         return;
                     }
                     pMainForm.ChVolume[ConID] = 120;
+                    pMainForm.UpdateDeviceGain((byte) ConID);
                     UpDateUI();
                 }
             }

@@ -684,7 +684,7 @@ namespace DSP_Software
 			{
 				// Inverse of the x mapping, rounded with +0.5. For example, x = 180 gives 14 / 4 +
 				// 0.5 = 4 dB.
-				TempLimiTh = (int)(((float)e.X - 166f) / 4f + 0.5f);
+				TempLimiTh = (int)Math.Floor(((float)e.X - 166f) / 4f + 0.5f);
 				if (TempLimiTh < -20)
 				{
 					TempLimiTh = -20;
@@ -925,7 +925,7 @@ namespace DSP_Software
 					}
 					// Clamped to -20..20, the same range as vSBSetTh and the drag, and small
 					// enough for the sbyte store.
-					InputThresholdI = (int)(InputThresholdf + 0.5f);
+					InputThresholdI = (int)Math.Floor(InputThresholdf + 0.5f);
 					if (InputThresholdI < -20)
 					{
 						InputThresholdI = -20;
@@ -954,7 +954,7 @@ namespace DSP_Software
 				{
 					InputThresholdf += 4f;
 				}
-				InputThresholdI = (int)(InputThresholdf + 0.5f);
+				InputThresholdI = (int)Math.Floor(InputThresholdf + 0.5f);
 				if (InputThresholdI < -20)
 				{
 					InputThresholdI = -20;

@@ -511,6 +511,9 @@ namespace DSP_Software
                     case SaveForm f: f.SetLang(); break;
                     case RecallForm f: f.SetLang(); break;
                     case FormEPName f: f.SetLang(); break;
+                    case FormGain f: f.SetLang(); break;
+                    case FormDelay f: f.SetLang(); break;
+                    case FormLimiter f: f.SetLang(); break;
                 }
             }
         }
