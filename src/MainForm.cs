@@ -513,6 +513,9 @@ namespace DSP_Software
                     case RecallForm f: f.SetLang(); break;
                     case FormEPName f: f.SetLang(); break;
                     case FormXover f: f.SetLang(); break;
+                    case FormGain f: f.SetLang(); break;
+                    case FormDelay f: f.SetLang(); break;
+                    case FormLimiter f: f.SetLang(); break;
                 }
             }
         }
