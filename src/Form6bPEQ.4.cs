@@ -666,14 +666,15 @@ namespace DSP_Software
                 // (2^(107/24) kHz). Clamping keeps the later byte cast exact.
                 if (InpFerDataI < 0) InpFerDataI = 0;
                 else if (InpFerDataI > 243) InpFerDataI = 243;
-                // Filter types 1 and 3 are held at index 183 or above (about 3.9 kHz, 2^(47/24)
-                // kHz), and types 2 and 4 at 160 or below (2 kHz). Other types keep the full
-                // range. This clamp runs after the range clamp, so it has the last word.
-                if ((pMainForm.EqFiltrTyp[ConID, 0] == 1) || (pMainForm.EqFiltrTyp[ConID, 0] == 3))
+                // High shelves (types 3 and 4) are held at index 183 or above (about 3.9 kHz,
+                // 2^(47/24) kHz), and low shelves (types 1 and 2) at 160 or below (2 kHz), as in
+                // dragging and the bar ranges. Parametric keeps the full range. This clamp runs
+                // after the range clamp, so it has the last word.
+                if ((pMainForm.EqFiltrTyp[ConID, 0] == 3) || (pMainForm.EqFiltrTyp[ConID, 0] == 4))
                 {
                     if (InpFerDataI < 183) InpFerDataI = 183;
                 }
-                else if ((pMainForm.EqFiltrTyp[ConID, 0] == 2) || (pMainForm.EqFiltrTyp[ConID, 0] == 4))
+                else if ((pMainForm.EqFiltrTyp[ConID, 0] == 1) || (pMainForm.EqFiltrTyp[ConID, 0] == 2))
                     if (InpFerDataI > 160) InpFerDataI = 160;
                 // Only a changed index is stored, sent and redrawn. An entry that rounds to the
                 // current index leaves the device and the display untouched.
@@ -698,11 +699,11 @@ namespace DSP_Software
                 InpFerDataI = (int)(Math.Log(InpFerData * 0.001, 2) * 24 + 136 + 0.5);
                 if (InpFerDataI < 0) InpFerDataI = 0;
                 else if (InpFerDataI > 243) InpFerDataI = 243;
-                if ((pMainForm.EqFiltrTyp[ConID, 0] == 1) || (pMainForm.EqFiltrTyp[ConID, 0] == 3))
+                if ((pMainForm.EqFiltrTyp[ConID, 0] == 3) || (pMainForm.EqFiltrTyp[ConID, 0] == 4))
                 {
                     if (InpFerDataI < 183) InpFerDataI = 183;
                 }
-                else if ((pMainForm.EqFiltrTyp[ConID, 0] == 2) || (pMainForm.EqFiltrTyp[ConID, 0] == 4))
+                else if ((pMainForm.EqFiltrTyp[ConID, 0] == 1) || (pMainForm.EqFiltrTyp[ConID, 0] == 2))
                     if (InpFerDataI > 160) InpFerDataI = 160;
 
                 if (pMainForm.EqFiltrFo[ConID, 0] != InpFerDataI)
@@ -731,11 +732,11 @@ namespace DSP_Software
                 InpFerDataI = (int)(Math.Log(InpFerData * 0.001, 2) * 24 + 136 + 0.5);
                 if (InpFerDataI < 0) InpFerDataI = 0;
                 else if (InpFerDataI > 243) InpFerDataI = 243;
-                if ((pMainForm.EqFiltrTyp[ConID, 1] == 1) || (pMainForm.EqFiltrTyp[ConID, 1] == 3))
+                if ((pMainForm.EqFiltrTyp[ConID, 1] == 3) || (pMainForm.EqFiltrTyp[ConID, 1] == 4))
                 {
                     if (InpFerDataI < 183) InpFerDataI = 183;
                 }
-                else if ((pMainForm.EqFiltrTyp[ConID, 1] == 2) || (pMainForm.EqFiltrTyp[ConID, 1] == 4))
+                else if ((pMainForm.EqFiltrTyp[ConID, 1] == 1) || (pMainForm.EqFiltrTyp[ConID, 1] == 2))
                     if (InpFerDataI > 160) InpFerDataI = 160;
                 if (pMainForm.EqFiltrFo[ConID, 1] != InpFerDataI)
                 {
@@ -757,11 +758,11 @@ namespace DSP_Software
                 InpFerDataI = (int)(Math.Log(InpFerData * 0.001, 2) * 24 + 136 + 0.5);
                 if (InpFerDataI < 0) InpFerDataI = 0;
                 else if (InpFerDataI > 243) InpFerDataI = 243;
-                if ((pMainForm.EqFiltrTyp[ConID, 1] == 1) || (pMainForm.EqFiltrTyp[ConID, 1] == 3))
+                if ((pMainForm.EqFiltrTyp[ConID, 1] == 3) || (pMainForm.EqFiltrTyp[ConID, 1] == 4))
                 {
                     if (InpFerDataI < 183) InpFerDataI = 183;
                 }
-                else if ((pMainForm.EqFiltrTyp[ConID, 1] == 2) || (pMainForm.EqFiltrTyp[ConID, 1] == 4))
+                else if ((pMainForm.EqFiltrTyp[ConID, 1] == 1) || (pMainForm.EqFiltrTyp[ConID, 1] == 2))
                     if (InpFerDataI > 160) InpFerDataI = 160;
                 if (pMainForm.EqFiltrFo[ConID, 1] != InpFerDataI)
                 {

@@ -20,14 +20,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 2] == 1 || pMainForm.EqFiltrTyp[ConID, 2] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 2] == 3 || pMainForm.EqFiltrTyp[ConID, 2] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 2] == 2 || pMainForm.EqFiltrTyp[ConID, 2] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 2] == 1 || pMainForm.EqFiltrTyp[ConID, 2] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -56,14 +56,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 2] == 1 || pMainForm.EqFiltrTyp[ConID, 2] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 2] == 3 || pMainForm.EqFiltrTyp[ConID, 2] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 2] == 2 || pMainForm.EqFiltrTyp[ConID, 2] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 2] == 1 || pMainForm.EqFiltrTyp[ConID, 2] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -94,14 +94,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 3] == 1 || pMainForm.EqFiltrTyp[ConID, 3] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 3] == 3 || pMainForm.EqFiltrTyp[ConID, 3] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 3] == 2 || pMainForm.EqFiltrTyp[ConID, 3] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 3] == 1 || pMainForm.EqFiltrTyp[ConID, 3] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -130,14 +130,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 3] == 1 || pMainForm.EqFiltrTyp[ConID, 3] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 3] == 3 || pMainForm.EqFiltrTyp[ConID, 3] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 3] == 2 || pMainForm.EqFiltrTyp[ConID, 3] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 3] == 1 || pMainForm.EqFiltrTyp[ConID, 3] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -168,14 +168,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 4] == 1 || pMainForm.EqFiltrTyp[ConID, 4] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 4] == 3 || pMainForm.EqFiltrTyp[ConID, 4] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 4] == 2 || pMainForm.EqFiltrTyp[ConID, 4] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 4] == 1 || pMainForm.EqFiltrTyp[ConID, 4] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -204,14 +204,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 4] == 1 || pMainForm.EqFiltrTyp[ConID, 4] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 4] == 3 || pMainForm.EqFiltrTyp[ConID, 4] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 4] == 2 || pMainForm.EqFiltrTyp[ConID, 4] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 4] == 1 || pMainForm.EqFiltrTyp[ConID, 4] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -242,14 +242,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 5] == 1 || pMainForm.EqFiltrTyp[ConID, 5] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 5] == 3 || pMainForm.EqFiltrTyp[ConID, 5] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 5] == 2 || pMainForm.EqFiltrTyp[ConID, 5] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 5] == 1 || pMainForm.EqFiltrTyp[ConID, 5] == 2)
                 {
                     if (InpFerDataI > 160)
                     {
@@ -278,14 +278,14 @@ namespace DSP_Software
                 {
                     InpFerDataI = 243;
                 }
-                if (pMainForm.EqFiltrTyp[ConID, 5] == 1 || pMainForm.EqFiltrTyp[ConID, 5] == 3)
+                if (pMainForm.EqFiltrTyp[ConID, 5] == 3 || pMainForm.EqFiltrTyp[ConID, 5] == 4)
                 {
                     if (InpFerDataI < 183)
                     {
                         InpFerDataI = 183;
                     }
                 }
-                else if (pMainForm.EqFiltrTyp[ConID, 5] == 2 || pMainForm.EqFiltrTyp[ConID, 5] == 4)
+                else if (pMainForm.EqFiltrTyp[ConID, 5] == 1 || pMainForm.EqFiltrTyp[ConID, 5] == 2)
                 {
                     if (InpFerDataI > 160)
                     {

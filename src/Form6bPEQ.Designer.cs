@@ -760,58 +760,5 @@ namespace DSP_Software
             this.PerformLayout();
 
         }
-
-        private System.Windows.Forms.CheckBox Bp_CB;
-        private System.Windows.Forms.Button Flatten_BT;
-        private System.Windows.Forms.Label PEQ_Label;
-        private System.Windows.Forms.PictureBox FerRp_PB;
-        private System.Windows.Forms.TextBox tb_PEQBW6;
-        private System.Windows.Forms.TextBox tb_PEQBW5;
-        private System.Windows.Forms.TextBox tb_PEQBW4;
-        private System.Windows.Forms.TextBox tb_PEQBW3;
-        private System.Windows.Forms.TextBox tb_PEQBW2;
-        private System.Windows.Forms.TextBox tb_PEQBW1;
-        private System.Windows.Forms.TextBox tb_PEQGain6;
-        private System.Windows.Forms.TextBox tb_PEQGain5;
-        private System.Windows.Forms.TextBox tb_PEQGain4;
-        private System.Windows.Forms.TextBox tb_PEQGain3;
-        private System.Windows.Forms.TextBox tb_PEQGain2;
-        private System.Windows.Forms.TextBox tb_PEQGain1;
-        private System.Windows.Forms.TextBox tb_PEQFer6;
-        private System.Windows.Forms.TextBox tb_PEQFer5;
-        private System.Windows.Forms.TextBox tb_PEQFer4;
-        private System.Windows.Forms.TextBox tb_PEQFer3;
-        private System.Windows.Forms.TextBox tb_PEQFer2;
-        private System.Windows.Forms.TextBox tb_PEQFer1;
-        private System.Windows.Forms.ComboBox cb_PEQT_6;
-        private System.Windows.Forms.ComboBox cb_PEQT_5;
-        private System.Windows.Forms.ComboBox cb_PEQT_4;
-        private System.Windows.Forms.ComboBox cb_PEQT_3;
-        private System.Windows.Forms.ComboBox cb_PEQT_2;
-        private System.Windows.Forms.ComboBox cb_PEQT_1;
-        private System.Windows.Forms.VScrollBar PEQFer1_vsb;
-        private System.Windows.Forms.VScrollBar PEQFer2_vsb;
-        private System.Windows.Forms.VScrollBar PEQFer3_vsb;
-        private System.Windows.Forms.VScrollBar PEQFer5_vsb;
-        private System.Windows.Forms.VScrollBar PEQFer6_vsb;
-        private System.Windows.Forms.VScrollBar PEQFer4_vsb;
-        private System.Windows.Forms.VScrollBar PEQGain1_vsb;
-        private System.Windows.Forms.VScrollBar PEQGain2_vsb;
-        private System.Windows.Forms.VScrollBar PEQGain3_vsb;
-        private System.Windows.Forms.VScrollBar PEQGain4_vsb;
-        private System.Windows.Forms.VScrollBar PEQGain5_vsb;
-        private System.Windows.Forms.VScrollBar PEQGain6_vsb;
-        private System.Windows.Forms.VScrollBar PEQWidth1_vsb;
-        private System.Windows.Forms.VScrollBar PEQWidth2_vsb;
-        private System.Windows.Forms.VScrollBar PEQWidth3_vsb;
-        private System.Windows.Forms.VScrollBar PEQWidth4_vsb;
-        private System.Windows.Forms.VScrollBar PEQWidth5_vsb;
-        private System.Windows.Forms.VScrollBar PEQWidth6_vsb;
-        private System.Windows.Forms.Label Width_Label;
-        private System.Windows.Forms.Label Type_Label;
-        private System.Windows.Forms.Label Gain_Label;
-        private System.Windows.Forms.Label Fer_Label;
-        private System.Windows.Forms.RadioButton SetShowQ;
-        private System.Windows.Forms.RadioButton SetShowBW;
     }
 }

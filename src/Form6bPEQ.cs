@@ -142,14 +142,14 @@ namespace DSP_Software
             // type already stored sends nothing to the device and resets nothing.
             if (pMainForm.EqFiltrTyp[ConID, 0] != cb_PEQT_1.SelectedIndex)
             {
-                // Switching to pass-through always resets gain to 0 and the frequency index to
-                // 136. Switching between the low-pass and high-pass of the same order (1 and 2, or
-                // 3 and 4) keeps the band's gain and frequency. Any other switch to these types
-                // resets gain to 0 and the frequency index to 56 for 2nd order or 216 for 4th
-                // order. An index above 4 resets nothing, but it is still stored below.
+                // Switching to Parametric always resets gain to 0 and the frequency index to 136.
+                // Switching between the 6 dB and 12 dB shelf of the same side (1 and 2, or 3 and
+                // 4) keeps the band's gain and frequency. Any other switch to a shelf resets gain
+                // to 0 and the frequency index to 56 for low shelves or 216 for high shelves. An
+                // index above 4 resets nothing, but it is still stored below.
                 switch (cb_PEQT_1.SelectedIndex)
                 {
-                    // 滤波器类型 直通, 低通 2阶, 高通 2阶, 低通 4阶, 高通 4阶
+                    // 滤波器类型 参量, 低架 6 dB, 低架 12 dB, 高架 6 dB, 高架 12 dB
                     case 0:
                         {
                             pMainForm.EqFiltrGain[ConID, 0] = 0;
@@ -159,7 +159,7 @@ namespace DSP_Software
 
                     case 1:
                         {
-                            // Coming from the 2nd-order high-pass keeps the current gain and
+                            // Coming from the 12 dB low shelf keeps the current gain and
                             // frequency.
                             if (pMainForm.EqFiltrTyp[ConID, 0] != 2)
                             {
@@ -183,7 +183,7 @@ namespace DSP_Software
 
                     case 3:
                         {
-                            // Coming from the 4th-order high-pass keeps the current gain and
+                            // Coming from the 12 dB high shelf keeps the current gain and
                             // frequency.
                             if (pMainForm.EqFiltrTyp[ConID, 0] != 4)
                             {

@@ -511,6 +511,9 @@ namespace DSP_Software
                     case SaveForm f: f.SetLang(); break;
                     case RecallForm f: f.SetLang(); break;
                     case FormEPName f: f.SetLang(); break;
+                    case Form6bPEQ f: f.SetLang(); break;
+                    case Form4bPEQ f: f.SetLang(); break;
+                    case FormEQ f: f.SetLang(); break;
                 }
             }
         }
