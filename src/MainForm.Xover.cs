@@ -220,8 +220,7 @@ namespace DSP_Software
             {
                 return "Off";
             }
-            float f = this.PEQFilterFreData[(hpLp == 0) ? (code - 1) : code];
-            return f.ToString((f < 100f) ? "0.0" : "0") + "Hz";
+            return this.GetPEQFilterFerText((byte)((hpLp == 0) ? (code - 1) : code));
         }
 
         /// <summary>

@@ -516,6 +516,9 @@ namespace DSP_Software
                     case FormGain f: f.SetLang(); break;
                     case FormDelay f: f.SetLang(); break;
                     case FormLimiter f: f.SetLang(); break;
+                    case Form6bPEQ f: f.SetLang(); break;
+                    case Form4bPEQ f: f.SetLang(); break;
+                    case FormEQ f: f.SetLang(); break;
                 }
             }
         }
