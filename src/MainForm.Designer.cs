@@ -44,6 +44,7 @@ namespace DSP_Software
             this.Main_StatusStrip = new System.Windows.Forms.StatusStrip();
             this.MainProgressBar = new System.Windows.Forms.ToolStripProgressBar();
             this.ProTimer = new System.Windows.Forms.Timer(this.components);
+            this.MeterTimer = new System.Windows.Forms.Timer(this.components);
             this.Main_MenuStrip.SuspendLayout();
             this.Main_StatusStrip.SuspendLayout();
             this.SuspendLayout();
@@ -153,6 +154,11 @@ namespace DSP_Software
             this.ProTimer.Interval = 500;
             this.ProTimer.Tick += new System.EventHandler(this.ProTimer_Tick);
             // 
+            // MeterTimer
+            // 
+            this.MeterTimer.Interval = 200;
+            this.MeterTimer.Tick += new System.EventHandler(this.MeterTimer_Tick);
+            // 
             // MainForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -192,5 +198,6 @@ namespace DSP_Software
         private System.Windows.Forms.StatusStrip Main_StatusStrip;
         public System.Windows.Forms.ToolStripProgressBar MainProgressBar;
         public System.Windows.Forms.Timer ProTimer;
+        private System.Windows.Forms.Timer MeterTimer;
     }
 }

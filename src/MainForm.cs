@@ -130,6 +130,8 @@ namespace DSP_Software
             this.Device = new DspDevice(this.Pack_424C_Data());
             this.ConnectDevice();
             this.UpdateAllXoverFill();
+            this.CreateConPal();
+            this.MeterTimer.Enabled = (this.OnlineFg == 1);
             this.SetLang();
         }
 
@@ -505,6 +507,7 @@ namespace DSP_Software
         {
             this.LangFg = lang;
             this.SetLang();
+            this.SetConPalLang();
             foreach (Form form in Application.OpenForms)
             {
                 switch (form)
@@ -566,13 +569,6 @@ namespace DSP_Software
         }
 
         /// <summary>
-        /// Redraws the bypass badges of the hosted control panel after an editor's Bypass.
-        /// </summary>
-        public void UpdateConPalBpUI()
-        {
-        }
-
-        /// <summary>
         /// Reads the number out of a text the editors show or a user types ("-3.0dB", "12.34(ms)",
         /// "+68.0F", "-6 dBu", "1000Hz"), in the current culture. False when there is none.
         /// </summary>
@@ -602,7 +598,7 @@ namespace DSP_Software
             {
                 this.RecallFg = false;
                 this.ReadDeviceProgm();
-                this.UpdateAllXoverFill();
+                this.UpdateAllFormUI();
                 this.SetTitle();
             }
             if (this.SaveFg)

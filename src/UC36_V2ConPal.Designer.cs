@@ -190,6 +190,7 @@ namespace DSP_Software {
             this.LineClear_Matrix.Name = "LineClear_Matrix";
             this.LineClear_Matrix.Size = new System.Drawing.Size( 151, 22 );
             this.LineClear_Matrix.Text = "Clear Matrix";
+            this.LineClear_Matrix.Click += new System.EventHandler( this.Clear_Matrix_Click );
             // 
             // pb_ShowRot
             // 
@@ -465,6 +466,7 @@ namespace DSP_Software {
                         | AnchorStyles.Left )
                         | AnchorStyles.Right ) );
             this.Main_tabControl.Controls.Add( this.ContorlSurface_tabPage );
+            this.Main_tabControl.Controls.Add( this.Meters_tabPage );
             this.Main_tabControl.Location = new System.Drawing.Point( 0, 0 );
             this.Main_tabControl.Name = "Main_tabControl";
             this.Main_tabControl.SelectedIndex = 0;

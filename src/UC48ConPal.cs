@@ -1482,7 +1482,7 @@ namespace DSP_Software
             {
                 for (int i = 0; i < 2; i++)
                 {
-                    MixerData[i, j] = false;
+                    MixerData[i, j] = ((pMainForm.RotMixerData[j] >> i) & 0x01) == 1;
                 }
             }
         }
