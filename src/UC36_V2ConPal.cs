@@ -108,6 +108,7 @@ namespace DSP_Software
             {
                 RotpbMouseLDown = true;
                 RotDrawPoin = new PointF(e.X, e.Y);
+                RotSetTrgNode = 12;
                 // SystemLock values 0 and 1 allow editing. Any other value still records the press
                 // but picks no node, so the release can only select or deselect routes.
                 if (pMainForm.SystemLock == 0 || pMainForm.SystemLock == 1)

@@ -2389,6 +2389,7 @@ namespace DSP_Software
             {
                 this.RotpbMouseLDown = true;
                 this.RotDrawPoin = new PointF(e.X, e.Y);
+                this.RotSetTrgNode = 12;
                 if (pMainForm.SystemLock == 0 || pMainForm.SystemLock == 1)
                 {
                     if (RotAPoit.Contains(e.X, e.Y))
