@@ -2669,6 +2669,7 @@ namespace DSP_Software
 			if(RotpbMouseLDown == false && e.Button == MouseButtons.Left)
 			{
 				RotpbMouseLDown = true;
+				RotSetTrgNode = 12;
 				RotDrawPoin.X = (float)e.X;
 				RotDrawPoin.Y = (float)e.Y;
 				if(pMainForm.SystemLock==0||pMainForm.SystemLock==1)
