@@ -1464,10 +1464,14 @@ namespace DSP_Software
             LineA_3Path.CloseFigure();
             LineA_4Path.AddLines(LineA_4Poin);
             LineA_4Path.CloseFigure();
-            LineA_5Path.AddLines(LineA_5Poin); LineA_5Path.CloseFigure();
-            LineA_6Path.AddLines(LineA_6Poin); LineA_6Path.CloseFigure();
-            LineA_7Path.AddLines(LineA_7Poin); LineA_7Path.CloseFigure();
-            LineA_8Path.AddLines(LineA_8Poin); LineA_8Path.CloseFigure();
+            LineA_5Path.AddLines(LineA_5Poin);
+            LineA_5Path.CloseFigure();
+            LineA_6Path.AddLines(LineA_6Poin);
+            LineA_6Path.CloseFigure();
+            LineA_7Path.AddLines(LineA_7Poin);
+            LineA_7Path.CloseFigure();
+            LineA_8Path.AddLines(LineA_8Poin);
+            LineA_8Path.CloseFigure();
             LineB_1Path.AddLines(LineB_1Poin);
             LineB_1Path.CloseFigure();
             LineB_2Path.AddLines(LineB_2Poin);
@@ -1476,10 +1480,14 @@ namespace DSP_Software
             LineB_3Path.CloseFigure();
             LineB_4Path.AddLines(LineB_4Poin);
             LineB_4Path.CloseFigure();
-            LineB_5Path.AddLines(LineB_5Poin); LineB_5Path.CloseFigure();
-            LineB_6Path.AddLines(LineB_6Poin); LineB_6Path.CloseFigure();
-            LineB_7Path.AddLines(LineB_7Poin); LineB_7Path.CloseFigure();
-            LineB_8Path.AddLines(LineB_8Poin); LineB_8Path.CloseFigure();
+            LineB_5Path.AddLines(LineB_5Poin);
+            LineB_5Path.CloseFigure();
+            LineB_6Path.AddLines(LineB_6Poin);
+            LineB_6Path.CloseFigure();
+            LineB_7Path.AddLines(LineB_7Poin);
+            LineB_7Path.CloseFigure();
+            LineB_8Path.AddLines(LineB_8Poin);
+            LineB_8Path.CloseFigure();
         }
         /// <summary>
         /// 从主窗体获取源通道列表配置
