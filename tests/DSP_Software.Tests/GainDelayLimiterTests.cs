@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,26 +10,9 @@ namespace DSP_Software.Tests
     /// </summary>
     public class GainDelayLimiterTests
     {
-        /// <summary>
-        /// Raises a control's event through its protected OnXxx method: WinForms gives no public
-        /// way to send a mouse press, a key or a scroll to a control.
-        /// </summary>
-        private static void Raise(Control control, string on, EventArgs e)
-        {
-            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-            Ui.Pump(10);
-        }
-
         private static void Mouse(Control control, string on, int x, int y)
         {
-            Raise(control, on, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-        }
-
-        private static void Type(Form form, string box, string text)
-        {
-            TextBox tb = Ui.Get<TextBox>(form, box);
-            tb.Text = text;
-            Raise(tb, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Ui.Raise(control, on, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         /// <summary>Moves a scroll bar as its arrows do: the value, then the Scroll event.</summary>
@@ -38,7 +20,7 @@ namespace DSP_Software.Tests
         {
             ScrollBar sb = Ui.Get<ScrollBar>(form, bar);
             sb.Value = value;
-            Raise(sb, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, value));
+            Ui.Raise(sb, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, value));
         }
 
         private static string Text(Form form, string box)
@@ -97,10 +79,10 @@ namespace DSP_Software.Tests
             Mouse(bar, "OnMouseUp", 16, 200);
             Assert.Equal(109, main.ChVolume[1]);
             Assert.Equal(109, DeviceGain(main, 1));
-            Type(form, "GainInput", "-3.0dB");
+            Ui.Type(form, "GainInput", "-3.0dB");
             Assert.Equal(-30, main.ChVolume[1]);
             Assert.Equal(-30, DeviceGain(main, 1));
-            Type(form, "GainInput", "loud");
+            Ui.Type(form, "GainInput", "loud");
             Assert.Equal(-30, main.ChVolume[1]);
             Assert.Equal(-30, DeviceGain(main, 1));
             Assert.Equal("-3.0dB", Text(form, "GainInput"));
@@ -111,9 +93,9 @@ namespace DSP_Software.Tests
         {
             MainForm main = Ui.Start(type: -1);
             FormGain form = OpenGain(main);
-            Type(form, "GainInput", "+20 dB");
+            Ui.Type(form, "GainInput", "+20 dB");
             Assert.Equal(120, main.ChVolume[1]);
-            Type(form, "GainInput", "-55");
+            Ui.Type(form, "GainInput", "-55");
             Assert.Equal(-400, main.ChVolume[1]);
             Assert.Equal("-40.0dB", Text(form, "GainInput"));
             // A click below the bar at the bottom stays at -40 dB.
@@ -167,14 +149,14 @@ namespace DSP_Software.Tests
             Assert.Equal("10.0(ms)", Text(form, "DelayValms"));
             Assert.Equal("3.43(m)", Text(form, "DelayValm"));
             Assert.Equal("11.26(ft)", Text(form, "DelayValft"));
-            Type(form, "DelayValms", "5");
+            Ui.Type(form, "DelayValms", "5");
             Assert.Equal(240, DeviceDelay(main, 0));
             // 1 m at 343.28 m/s is 2.913 ms, 140 ticks; 1 ft is 42.6 ticks.
-            Type(form, "DelayValm", "1(m)");
+            Ui.Type(form, "DelayValm", "1(m)");
             Assert.Equal(140, main.ChDelayTime[0]);
             Assert.Equal(140, DeviceDelay(main, 0));
             Assert.Equal("2.92(ms)", Text(form, "DelayValms"));
-            Type(form, "DelayValft", "1.0(ft)");
+            Ui.Type(form, "DelayValft", "1.0(ft)");
             Assert.Equal(43, DeviceDelay(main, 0));
             Assert.Equal(43, Ui.Get<ScrollBar>(form, "DelayTSBar").Value);
             Assert.Equal("0.9(ms)", Text(form, "DelayValms"));
@@ -187,12 +169,12 @@ namespace DSP_Software.Tests
         {
             MainForm main = Ui.Start();
             FormDelay form = OpenDelay(main, 4);
-            Type(form, "DelayValms", "100(ms)");
+            Ui.Type(form, "DelayValms", "100(ms)");
             Assert.Equal(1023, DeviceDelay(main, 4));
-            Type(form, "DelayValm", "far");
+            Ui.Type(form, "DelayValm", "far");
             Assert.Equal(1023, main.ChDelayTime[4]);
             Assert.Equal("21.31(ms)", Text(form, "DelayValms"));
-            Type(form, "DelayValft", "-2(ft)");
+            Ui.Type(form, "DelayValft", "-2(ft)");
             Assert.Equal(0, DeviceDelay(main, 4));
         }
 
@@ -204,7 +186,7 @@ namespace DSP_Software.Tests
             FormDelay out1 = OpenDelay(main, 4);
             Scroll(a, "DelayTSBar", 480);
             Scroll(out1, "DelayTSBar", 480);
-            Type(a, "Temperature", "30");
+            Ui.Type(a, "Temperature", "30");
             Assert.Equal(30f, main.SysTemperature);
             Assert.Equal("+30.0C", Text(a, "Temperature"));
             Assert.Equal("3.49(m)", Text(a, "DelayValm"));
@@ -212,7 +194,7 @@ namespace DSP_Software.Tests
             Assert.Equal("11.45(ft)", Text(out1, "DelayValft"));
             Ui.Get<RadioButton>(out1, "TFahrenheit").PerformClick();
             Assert.Equal("+86.0F", Text(out1, "Temperature"));
-            Type(out1, "Temperature", "50F");
+            Ui.Type(out1, "Temperature", "50F");
             Assert.Equal(10f, main.SysTemperature, 3);
             Assert.Equal("+10.0C", Text(a, "Temperature"));
             Assert.Equal("3.37(m)", Text(a, "DelayValm"));
@@ -252,10 +234,10 @@ namespace DSP_Software.Tests
             Assert.Equal("6:1", Text(form, "tb_Ratio"));
             Assert.Equal("0.5ms", Text(form, "tb_AttVal"));
             Assert.Equal("1000ms", Text(form, "tb_ResVal"));
-            Type(form, "tb_ThreVal", "-6 dBu");
+            Ui.Type(form, "tb_ThreVal", "-6 dBu");
             Assert.Equal(-6, main.Limthreshold[0]);
             CheckBox bypass = Ui.Get<CheckBox>(form, "Bp_CB");
-            Raise(bypass, "OnClick", EventArgs.Empty);
+            Ui.Raise(bypass, "OnClick", EventArgs.Empty);
             Assert.Equal(new byte[] { 250, 4, 0, 6, 1 }, DeviceLimiter(main, 0));
             Assert.False(bypass.Checked);
             byte[] before = Ui.DeviceProgm(main);
@@ -272,11 +254,11 @@ namespace DSP_Software.Tests
             MainForm main = Ui.Start();
             FormLimiter form = OpenLimiter(main);
             Ui.Get<CheckBox>(form, "checkBox_vu").Checked = true;
-            Type(form, "tb_ThreVal", "-14 VU");
+            Ui.Type(form, "tb_ThreVal", "-14 VU");
             Assert.Equal(-10, (sbyte)DeviceLimiter(main, 0)[0]);
-            Type(form, "tb_ThreVal", "+30");
+            Ui.Type(form, "tb_ThreVal", "+30");
             Assert.Equal(20, main.Limthreshold[0]);
-            Type(form, "tb_ThreVal", "max");
+            Ui.Type(form, "tb_ThreVal", "max");
             Assert.Equal(20, DeviceLimiter(main, 0)[0]);
             Assert.Equal("16 VU", Text(form, "tb_ThreVal"));
         }

@@ -28,19 +28,9 @@ namespace DSP_Software.Tests
             return panel;
         }
 
-        /// <summary>
-        /// Raises a control's event through its protected OnXxx method: WinForms gives no public
-        /// way to send a mouse press or a key to a control.
-        /// </summary>
-        private static void Raise(Control control, string on, EventArgs e)
-        {
-            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-            Ui.Pump(10);
-        }
-
         private static void Mouse(Control control, string on, MouseButtons button, Point p)
         {
-            Raise(control, on, new MouseEventArgs(button, 1, p.X, p.Y, 0));
+            Ui.Raise(control, on, new MouseEventArgs(button, 1, p.X, p.Y, 0));
         }
 
         private static void Click(Control control, Point p, MouseButtons button = MouseButtons.Left)
@@ -108,13 +98,6 @@ namespace DSP_Software.Tests
             return Enumerable.Range(y - 1, 3).Any(j => img.GetPixel(x, j).ToArgb() != bg.ToArgb());
         }
 
-        private static void Type(Form form, string box, string text)
-        {
-            TextBox tb = Ui.Get<TextBox>(form, box);
-            tb.Text = text;
-            Raise(tb, "OnKeyDown", new KeyEventArgs(Keys.Return));
-        }
-
         [Theory]
         [InlineData(3, 4)]
         [InlineData(2, 3)]
@@ -148,11 +131,11 @@ namespace DSP_Software.Tests
             KeyEventArgs delete = new KeyEventArgs(Keys.Delete);
             // The factory program feeds outputs 1, 3, 5, 7 from A and 2, 4, 6, 8 from B.
             Click(rot, In[0]);
-            Raise(rot, "OnKeyDown", delete);
+            Ui.Raise(rot, "OnKeyDown", delete);
             Assert.Equal(new byte[] { 0, 2, 0, 2, 0, 2, 0, 2 }.Take(outs), DeviceRot(main, outs));
             // (90, 190) lies on the line B→6 only.
             Click(rot, new Point(90, 190));
-            Raise(rot, "OnKeyDown", delete);
+            Ui.Raise(rot, "OnKeyDown", delete);
             Assert.Equal(new byte[] { 0, 2, 0, 2, 0, 0, 0, 2 }.Take(outs), DeviceRot(main, outs));
             Click(rot, Empty, MouseButtons.Right);
             Choose(panel, "Route_All");
@@ -247,7 +230,7 @@ namespace DSP_Software.Tests
             FormGain gain = main.Out6GainForm;
             Icon(panel, 525, 211);
             Assert.Same(gain, Application.OpenForms.OfType<FormGain>().Single());
-            Type(gain, "GainInput", "-6");
+            Ui.Type(gain, "GainInput", "-6");
             Assert.Equal(-60, BitConverter.ToInt16(Ui.DeviceProgm(main), MainForm.OfsChVolume + 9 * 2));
         }
 
@@ -258,9 +241,9 @@ namespace DSP_Software.Tests
         {
             Control panel = Start(type, inputs, out MainForm main);
             Icon(panel, 525, 24);
-            Type(main.Out1GainForm, "GainInput", "-6");
+            Ui.Type(main.Out1GainForm, "GainInput", "-6");
             Icon(panel, 574, 24);
-            Raise(Ui.Get<CheckBox>(main.Out1LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.Out1LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Icon(panel, 525, 60);
             Assert.True(Badge(panel, 580, 89));
             Ui.Get<Button>(panel, "Out1ChMenu").PerformClick();
@@ -279,7 +262,7 @@ namespace DSP_Software.Tests
             Assert.False(Badge(panel, 580, 89));
             // Inputs have their own clipboard and menu.
             Icon(panel, 177, 98);
-            Type(main.InAGainForm, "GainInput", "-3");
+            Ui.Type(main.InAGainForm, "GainInput", "-3");
             Ui.Get<Button>(panel, "InAChMenu").PerformClick();
             Choose(panel, "copyInputChannelToolStripMenuItem");
             Ui.Get<Button>(panel, "InBChMenu").PerformClick();
@@ -298,18 +281,18 @@ namespace DSP_Software.Tests
             Icon(panel, 226, 98);
             Icon(panel, 574, 24);
             Assert.False(Badge(panel, 438, 53));
-            Raise(Ui.Get<CheckBox>(main.Out1PEQForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.Out1PEQForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Assert.Equal(0, Ui.DeviceProgm(main)[MainForm.OfsEQFiltrEn + 4]);
             Assert.True(Badge(panel, 438, 53));
-            Raise(Ui.Get<CheckBox>(main.InAPEQForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.InAPEQForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Assert.Equal(0, Ui.DeviceProgm(main)[MainForm.OfsEQFiltrEn]);
             Assert.True(Badge(panel, 232, 127));
             // The factory limiters are bypassed: the badge goes when the limiter is switched on.
             Assert.True(Badge(panel, 580, 53));
-            Raise(Ui.Get<CheckBox>(main.Out1LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.Out1LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Assert.Equal(1, Ui.DeviceProgm(main)[MainForm.OfsLimiter + 4]);
             Assert.False(Badge(panel, 580, 53));
-            Raise(Ui.Get<CheckBox>(main.Out1PEQForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.Out1PEQForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Assert.False(Badge(panel, 438, 53));
         }
 
@@ -327,7 +310,7 @@ namespace DSP_Software.Tests
             Assert.False(MenuOpen(panel, "InpChMenu"));
             Drag(rot, In[0], Out[1]);
             Click(rot, Out[0]);
-            Raise(rot, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Ui.Raise(rot, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Click(rot, Empty, MouseButtons.Right);
             Assert.False(MenuOpen(panel, "RotMrMenu"));
             Assert.Equal(new byte[] { 1, 2, 1, 2, 1, 2 }, DeviceRot(main, 6));
@@ -358,7 +341,7 @@ namespace DSP_Software.Tests
             Choose(panel, "Clear_Matrix");
             mute.PerformClick();
             Icon(panel, 574, 24);
-            Raise(Ui.Get<CheckBox>(main.Out1LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.Out1LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Assert.False(Line(rot, 57, 52));
             Assert.False(Badge(panel, 580, 53));
             Ui.Menu(main, "RecallPreset_MenuItem");

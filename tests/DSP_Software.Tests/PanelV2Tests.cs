@@ -35,19 +35,9 @@ namespace DSP_Software.Tests
             return Ui.Get<UserControl>(main, panel);
         }
 
-        /// <summary>
-        /// WinForms has no public way to send a mouse press or a key to a control, so the control's
-        /// protected OnXxx raiser, which runs the handlers the designer wired, is called by reflection.
-        /// </summary>
-        private static void Raise(Control control, string on, EventArgs e)
-        {
-            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-            Ui.Pump(10);
-        }
-
         private static void Mouse(Control control, string on, MouseButtons button, Point p)
         {
-            Raise(control, on, new MouseEventArgs(button, 1, p.X, p.Y, 0));
+            Ui.Raise(control, on, new MouseEventArgs(button, 1, p.X, p.Y, 0));
         }
 
         private static void Click(Control control, MouseButtons button, Point p)
@@ -158,13 +148,6 @@ namespace DSP_Software.Tests
             return ((Bitmap)Ui.Get<PictureBox>(pal, "Meters_PB").Image).GetPixel(x + 4, y + 5).G > 150;
         }
 
-        private static void Type(Form form, string box, string text)
-        {
-            TextBox tb = Ui.Get<TextBox>(form, box);
-            tb.Text = text;
-            Raise(tb, "OnKeyDown", new KeyEventArgs(Keys.Return));
-        }
-
         private static Form Editor(MainForm main, string field)
         {
             return (Form)typeof(MainForm).GetField(field).GetValue(main);
@@ -212,14 +195,14 @@ namespace DSP_Software.Tests
             Drag(pal, In(0), Out(1));
             // A click on the line from A to output 2 selects that route alone.
             Click(Matrix(pal), MouseButtons.Left, new Point(57, 70));
-            Raise(Matrix(pal), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Ui.Raise(Matrix(pal), "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(new byte[] { 1, 2, 1, 2 }, Routes(main));
             Assert.False(Shown(pal, 0, 1));
             // A click on node A selects all its routes and routes nothing (a press used to keep
             // the last drag's target, so this click routed A to output 2 again).
             Click(Matrix(pal), MouseButtons.Left, In(0));
             Assert.Equal(new byte[] { 1, 2, 1, 2 }, Routes(main));
-            Raise(Matrix(pal), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Ui.Raise(Matrix(pal), "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(new byte[] { 0, 2, 0, 2 }, Routes(main));
             Assert.True(Shown(pal, 1, 1));
             Assert.False(Shown(pal, 0, 0));
@@ -307,7 +290,7 @@ namespace DSP_Software.Tests
                 Icon(pal, icon.x, icon.y);
                 Form form = Editor(main, icon.field);
                 Assert.True(form.Visible, icon.field);
-                Type(form, icon.box, icon.text);
+                Ui.Type(form, icon.box, icon.text);
                 Assert.Equal(icon.value, Ui.DeviceProgm(main)[icon.offset]);
             }
             // A second click on an open editor's icon brings that editor to the front.
@@ -368,12 +351,12 @@ namespace DSP_Software.Tests
             Assert.True(Badge(pal, 579, 176));
             foreach (string field in new[] { "V2_InBPEQForm", "V2_Out4PEQForm", "Out4LimiterForm" })
             {
-                Raise(Ui.Get<CheckBox>(Editor(main, field), "Bp_CB"), "OnClick", EventArgs.Empty);
+                Ui.Raise(Ui.Get<CheckBox>(Editor(main, field), "Bp_CB"), "OnClick", EventArgs.Empty);
             }
             Assert.True(Badge(pal, 231, 178));
             Assert.True(Badge(pal, 437, 176));
             Assert.False(Badge(pal, 579, 176));
-            Raise(Ui.Get<CheckBox>(main.Out4LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<CheckBox>(main.Out4LimiterForm, "Bp_CB"), "OnClick", EventArgs.Empty);
             Assert.True(Badge(pal, 579, 176));
             Assert.Equal(0, Ui.DeviceProgm(main)[MainForm.OfsLimiter + 3 * 5 + 4]);
         }
@@ -385,7 +368,7 @@ namespace DSP_Software.Tests
             Control pal = Pal(main, panel);
             Drag(pal, In(0), Out(1));
             Click(Matrix(pal), MouseButtons.Left, new Point(57, 52));
-            Raise(Matrix(pal), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Ui.Raise(Matrix(pal), "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Click(Matrix(pal), MouseButtons.Right, new Point(50, 250));
             Icon(pal, 479, 149);
             Ui.Get<Button>(pal, "Out1ChMenu").PerformClick();

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,27 +33,9 @@ namespace DSP_Software.Tests
             return Open(main, 1, main.V2_InBPEQForm = new FormEQ(main, 1, 9));
         }
 
-        /// <summary>
-        /// WinForms has no public way to send a mouse, key, click or scroll event to a control, so
-        /// the control's own protected OnXxx raiser is called through reflection.
-        /// </summary>
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-            Ui.Pump(10);
-        }
-
-        /// <summary>Types a text into a box and presses Enter.</summary>
-        private static void Type(Form form, string box, string text)
-        {
-            TextBox tb = Ui.Get<TextBox>(form, box);
-            tb.Text = text;
-            Raise(tb, "OnKeyDown", new KeyEventArgs(Keys.Return));
-        }
-
         private static void Mouse(Form form, string e, MouseButtons button, int x, int y)
         {
-            Raise(Ui.Get<PictureBox>(form, "FerRp_PB"), e, new MouseEventArgs(button, 1, x, y, 0));
+            Ui.Raise(Ui.Get<PictureBox>(form, "FerRp_PB"), e, new MouseEventArgs(button, 1, x, y, 0));
         }
 
         /// <summary>Presses the button on (x, y), moves to (x2, y2) and lets go.</summary>
@@ -69,12 +50,12 @@ namespace DSP_Software.Tests
         {
             VScrollBar vsb = Ui.Get<VScrollBar>(form, bar);
             vsb.Value = value;
-            Raise(vsb, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, value));
+            Ui.Raise(vsb, "OnScroll", new ScrollEventArgs(ScrollEventType.EndScroll, value));
         }
 
         private static void Click(Form form, string control)
         {
-            Raise(Ui.Get<Control>(form, control), "OnClick", EventArgs.Empty);
+            Ui.Raise(Ui.Get<Control>(form, control), "OnClick", EventArgs.Empty);
         }
 
         /// <summary>The stand-in's five bytes of a band: type, frequency, gain (lo, hi), width.</summary>
@@ -128,15 +109,15 @@ namespace DSP_Software.Tests
         {
             MainForm main = Ui.Start();
             Form6bPEQ six = Open6b(main);
-            Type(six, "tb_PEQFer2", "1000Hz");
-            Type(six, "tb_PEQGain2", "6");
+            Ui.Type(six, "tb_PEQFer2", "1000Hz");
+            Ui.Type(six, "tb_PEQGain2", "6");
             Assert.True(CurveAt(six, 381, 73));
             Click(six, "SetShowQ");
-            Type(six, "tb_PEQBW2", "2.83");
+            Ui.Type(six, "tb_PEQBW2", "2.83");
             Assert.Equal(new[] { 0, 136, 60, 30 }, Band(main, 0, 1));
             Click(six, "SetShowBW");
-            Type(six, "tb_PEQBW2", "2");
-            Type(six, "tb_PEQGain2", "loud");
+            Ui.Type(six, "tb_PEQBW2", "2");
+            Ui.Type(six, "tb_PEQGain2", "loud");
             Assert.Equal(new[] { 0, 136, 60, 5 }, Band(main, 0, 1));
             Assert.Equal("6.0 dB", Ui.Get<TextBox>(six, "tb_PEQGain2").Text);
             Assert.Equal(main.ShowPEQBWStr[5], Ui.Get<TextBox>(six, "tb_PEQBW2").Text);
@@ -144,17 +125,17 @@ namespace DSP_Software.Tests
             Assert.Equal(30, Band(main, 0, 1)[2]);
 
             Form4bPEQ four = Open4b(main);
-            Type(four, "tb_PEQFer1", "1000Hz");
-            Type(four, "tb_PEQGain1", "6");
+            Ui.Type(four, "tb_PEQFer1", "1000Hz");
+            Ui.Type(four, "tb_PEQGain1", "6");
             Assert.True(CurveAt(four, 381, 73));
             Scroll(four, "PEQWidth1_vsb", 78 - 40);
             Assert.Equal(new[] { 0, 136, 60, 40 }, Band(main, 4, 0));
 
             FormEQ eq = OpenEQ(main);
             Ui.Get<Button>(eq, "PEQ4_BT").PerformClick();
-            Type(eq, "FerEdit_TB", "1000Hz");
-            Type(eq, "GainEdit_TB", "6");
-            Type(eq, "FerEdit_TB", "Hz");
+            Ui.Type(eq, "FerEdit_TB", "1000Hz");
+            Ui.Type(eq, "GainEdit_TB", "6");
+            Ui.Type(eq, "FerEdit_TB", "Hz");
             Assert.True(CurveAt(eq, 381, 73));
             Scroll(eq, "PEQFer_vsb", 243 - 140);
             Assert.Equal(new[] { 0, 140, 60, 18 }, Band(main, 1, 3));
@@ -168,25 +149,25 @@ namespace DSP_Software.Tests
             Form6bPEQ six = Open6b(main);
             Ui.Get<ComboBox>(six, "cb_PEQT_1").SelectedIndex = 1;
             Assert.Equal(new[] { 1, 56, 0, 18 }, Band(main, 0, 0));
-            Type(six, "tb_PEQFer1", "5000Hz");
-            Type(six, "tb_PEQGain1", "-20");
+            Ui.Type(six, "tb_PEQFer1", "5000Hz");
+            Ui.Type(six, "tb_PEQGain1", "-20");
             Assert.Equal(new[] { 1, 160, -150, 18 }, Band(main, 0, 0));
             Assert.Equal(83, Ui.Get<VScrollBar>(six, "PEQFer1_vsb").Minimum);
             Assert.Equal("N/A", Ui.Get<TextBox>(six, "tb_PEQBW1").Text);
             Ui.Get<ComboBox>(six, "cb_PEQT_1").SelectedIndex = 3;
-            Type(six, "tb_PEQFer1", "100Hz");
+            Ui.Type(six, "tb_PEQFer1", "100Hz");
             Assert.Equal(new[] { 3, 183, 0, 18 }, Band(main, 0, 0));
             Assert.Equal(60, Ui.Get<VScrollBar>(six, "PEQFer1_vsb").Maximum);
 
             Form4bPEQ four = Open4b(main);
             Ui.Get<ComboBox>(four, "cb_PEQT_2").SelectedIndex = 4;
-            Type(four, "tb_PEQFer2", "100Hz");
+            Ui.Type(four, "tb_PEQFer2", "100Hz");
             Assert.Equal(new[] { 4, 183, 0, 18 }, Band(main, 4, 1));
 
             FormEQ eq = OpenEQ(main);
             Ui.Get<Button>(eq, "PEQ2_BT").PerformClick();
             Ui.Get<ComboBox>(eq, "FilterType_CB").SelectedIndex = 2;
-            Type(eq, "FerEdit_TB", "5000Hz");
+            Ui.Type(eq, "FerEdit_TB", "5000Hz");
             Assert.Equal(new[] { 2, 160, 0, 18 }, Band(main, 1, 1));
         }
 
@@ -195,8 +176,8 @@ namespace DSP_Software.Tests
         {
             MainForm main = Ui.Start();
             Form6bPEQ six = Open6b(main);
-            Type(six, "tb_PEQGain1", "3");
-            Type(six, "tb_PEQGain6", "-3");
+            Ui.Type(six, "tb_PEQGain1", "3");
+            Ui.Type(six, "tb_PEQGain6", "-3");
             AnswerYes();
             Ui.Get<Button>(six, "Flatten_BT").PerformClick();
             Assert.Equal(0, Band(main, 0, 0)[2]);
@@ -208,7 +189,7 @@ namespace DSP_Software.Tests
             Assert.Equal(1, Ui.DeviceProgm(main)[MainForm.OfsEQFiltrEn]);
 
             Form4bPEQ four = Open4b(main);
-            Type(four, "tb_PEQGain4", "5");
+            Ui.Type(four, "tb_PEQGain4", "5");
             AnswerYes();
             Ui.Get<Button>(four, "Flatten_BT").PerformClick();
             Click(four, "Bp_CB");
@@ -217,7 +198,7 @@ namespace DSP_Software.Tests
 
             FormEQ eq = OpenEQ(main);
             Ui.Get<Button>(eq, "PEQ9_BT").PerformClick();
-            Type(eq, "GainEdit_TB", "4");
+            Ui.Type(eq, "GainEdit_TB", "4");
             AnswerYes();
             Ui.Get<Button>(eq, "Flatten_BT").PerformClick();
             Click(eq, "Bp_CB");

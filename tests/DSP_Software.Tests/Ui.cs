@@ -67,6 +67,24 @@ namespace DSP_Software.Tests
             }
         }
 
+        /// <summary>
+        /// Raises a control's event through its protected OnXxx method, as WinForms does for a
+        /// real mouse, key or scroll action; WinForms gives no public way to do it.
+        /// </summary>
+        public static void Raise(Control control, string on, EventArgs e)
+        {
+            control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+            Pump(10);
+        }
+
+        /// <summary>Types a text into a box of the form and presses Enter.</summary>
+        public static void Type(Form form, string box, string text)
+        {
+            TextBox tb = Get<TextBox>(form, box);
+            tb.Text = text;
+            Raise(tb, "OnKeyDown", new KeyEventArgs(Keys.Return));
+        }
+
         public static T Get<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
