@@ -259,6 +259,15 @@ namespace DSP_Software
             return path;
         }
 
+        /// <summary>
+        /// Plot x of a frequency on the axis of the tables, for the grids of the PEQ and crossover
+        /// graphs: frequency index 24·log2(f/1000) + 136 at x 59 + index·575/243.
+        /// </summary>
+        private static float FerToPx(double f)
+        {
+            return 59f + (float)((24.0 * Math.Log(f / 1000.0, 2.0) + 136.0) * 575.0 / 243.0);
+        }
+
         private static Bitmap DrawPEQCoordinate()
         {
             Bitmap bmp = new Bitmap(690, 300);
@@ -273,8 +282,7 @@ namespace DSP_Software
                 g.DrawLine(db == 0 ? Pens.Gray : grid, 10f, y, 634f, y);
                 g.DrawString((db > 0 ? "+" : "") + db + "dB", font, text, 638f, y - 6f);
             }
-            // Lines at 20, 30 .. 90 Hz, 200 .. 900 Hz and so on, placed with the tables' axis:
-            // frequency index 24·log2(f/1000) + 136 at x 59 + index·575/243.
+            // Lines at 20, 30 .. 90 Hz, 200 .. 900 Hz and so on.
             for (int decade = 10; decade <= 10000; decade *= 10)
             {
                 for (int m = 1; m <= 9; m++)
@@ -284,7 +292,7 @@ namespace DSP_Software
                     {
                         continue;
                     }
-                    float x = 59f + (float)((24.0 * Math.Log(f / 1000.0, 2.0) + 136.0) * 575.0 / 243.0);
+                    float x = FerToPx(f);
                     g.DrawLine(grid, x, 32.5f, x, 235f);
                     if (m == 1 || m == 2 || m == 5)
                     {

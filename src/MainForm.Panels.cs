@@ -105,7 +105,8 @@ namespace DSP_Software
         }
 
         /// <summary>
-        /// Shows a new program on the panel: background and badges, routing and mute buttons.
+        /// Shows a new program on the panel: background and badges, routing (each panel's UpdateUI
+        /// reloads the matrix, as UpdatrRotUI would) and mute buttons.
         /// </summary>
         private void UpdateConPalUI()
         {
@@ -113,10 +114,6 @@ namespace DSP_Software
             this.ConPal48?.UpdateUI();
             this.ConPal36V2?.UpdateUI();
             this.ConPal48V2?.UpdateUI();
-            this.ConPal36?.UpdatrRotUI();
-            this.ConPal48?.UpdatrRotUI();
-            this.ConPal36V2?.UpdatrRotUI();
-            this.ConPal48V2?.UpdatrRotUI();
             this.ConPal_Panel.Refresh();
         }
 

@@ -121,8 +121,7 @@ namespace DSP_Software
             int[] freqs = { 20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000 };
             foreach (int f in freqs)
             {
-                // The same axis as PEQFerRpImgFilterIndexToPx: index 0 at x 59, 575 px for 243 steps.
-                float x = 59f + (float)((24.0 * Math.Log(f / 1000.0, 2.0) + 136.0) * 575.0 / 243.0);
+                float x = FerToPx(f);
                 g.DrawLine(grid, x, 10f, x, 202f);
                 string label = (f < 1000) ? f.ToString() : (f / 1000).ToString() + "k";
                 g.DrawString(label, font, text, x - 8f, 206f);
