@@ -2490,10 +2490,10 @@ namespace DSP_Software
             {
                 if (this.pMainForm.filterInPutFerData(this.tb_PEQGain1.Text, out this.InpGainData))
                 {
-                    // Gain is stored in tenths of a dB. Adding 0.05 before the truncating cast
-                    // rounds positive input to the nearest tenth: 3.46 dB gives 3.51 * 10 = 35.1,
-                    // stored as 35 (3.5 dB).
-                    this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                    // Gain is stored in tenths of a dB. Adding 0.05 and flooring rounds input to
+                    // the nearest tenth: 3.46 dB gives 3.51 * 10 = 35.1, stored as 35 (3.5 dB);
+                    // -6 dB gives -5.95 * 10 = -59.5, stored as -60.
+                    this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                     // Held in -30.0 to +15.0 dB (-300 to 150).
                     if (this.InpGainDataI >= -300)
                     {
@@ -2531,7 +2531,7 @@ namespace DSP_Software
         {
             if (this.pMainForm.filterInPutFerData(this.tb_PEQGain1.Text, out this.InpGainData))
             {
-                this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                 if (this.InpGainDataI >= -300)
                 {
                     if (this.InpGainDataI > 150)
@@ -2568,7 +2568,7 @@ namespace DSP_Software
             {
                 if (this.pMainForm.filterInPutFerData(this.tb_PEQGain2.Text, out this.InpGainData))
                 {
-                    this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                    this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                     if (this.InpGainDataI >= -300)
                     {
                         if (this.InpGainDataI > 150)
@@ -2599,7 +2599,7 @@ namespace DSP_Software
         {
             if (this.pMainForm.filterInPutFerData(this.tb_PEQGain2.Text, out this.InpGainData))
             {
-                this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                 if (this.InpGainDataI >= -300)
                 {
                     if (this.InpGainDataI > 150)
@@ -2636,7 +2636,7 @@ namespace DSP_Software
             {
                 if (this.pMainForm.filterInPutFerData(this.tb_PEQGain3.Text, out this.InpGainData))
                 {
-                    this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                    this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                     if (this.InpGainDataI >= -300)
                     {
                         if (this.InpGainDataI > 150)
@@ -2667,7 +2667,7 @@ namespace DSP_Software
         {
             if (this.pMainForm.filterInPutFerData(this.tb_PEQGain3.Text, out this.InpGainData))
             {
-                this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                 if (this.InpGainDataI >= -300)
                 {
                     if (this.InpGainDataI > 150)
@@ -2704,7 +2704,7 @@ namespace DSP_Software
             {
                 if (this.pMainForm.filterInPutFerData(this.tb_PEQGain4.Text, out this.InpGainData))
                 {
-                    this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                    this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                     if (this.InpGainDataI >= -300)
                     {
                         if (this.InpGainDataI > 150)
@@ -2735,7 +2735,7 @@ namespace DSP_Software
         {
             if (this.pMainForm.filterInPutFerData(this.tb_PEQGain4.Text, out this.InpGainData))
             {
-                this.InpGainDataI = (int)((this.InpGainData + 0.05f) * 10f);
+                this.InpGainDataI = (int)Math.Floor((this.InpGainData + 0.05f) * 10f);
                 if (this.InpGainDataI >= -300)
                 {
                     if (this.InpGainDataI > 150)

@@ -309,7 +309,7 @@ namespace DSP_Software
             {
                 if (pMainForm.filterInPutFerData(tb_PEQGain1.Text, out InpGainData))
                 {
-                    this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                    this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                     if (InpGainDataI < -300)
                     {
                         InpGainDataI = -300;
@@ -339,7 +339,7 @@ namespace DSP_Software
         {
             if (pMainForm.filterInPutFerData(tb_PEQGain1.Text, out InpGainData))
             {
-                this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                 if (InpGainDataI < -300)
                 {
                     InpGainDataI = -300;
@@ -372,7 +372,7 @@ namespace DSP_Software
             {
                 if (pMainForm.filterInPutFerData(tb_PEQGain2.Text, out InpGainData))
                 {
-                    this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                    this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                     if (InpGainDataI < -300)
                     {
                         InpGainDataI = -300;
@@ -402,7 +402,7 @@ namespace DSP_Software
         {
             if (pMainForm.filterInPutFerData(tb_PEQGain2.Text, out InpGainData))
             {
-                this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                 if (InpGainDataI < -300)
                 {
                     InpGainDataI = -300;
@@ -435,7 +435,7 @@ namespace DSP_Software
             {
                 if (pMainForm.filterInPutFerData(tb_PEQGain3.Text, out InpGainData))
                 {
-                    this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                    this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                     if (InpGainDataI < -300)
                     {
                         InpGainDataI = -300;
@@ -465,7 +465,7 @@ namespace DSP_Software
         {
             if (pMainForm.filterInPutFerData(tb_PEQGain3.Text, out InpGainData))
             {
-                this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                 if (InpGainDataI < -300)
                 {
                     InpGainDataI = -300;
@@ -498,7 +498,7 @@ namespace DSP_Software
             {
                 if (pMainForm.filterInPutFerData(tb_PEQGain4.Text, out InpGainData))
                 {
-                    this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                    this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                     if (InpGainDataI < -300)
                     {
                         InpGainDataI = -300;
@@ -528,7 +528,7 @@ namespace DSP_Software
         {
             if (pMainForm.filterInPutFerData(tb_PEQGain4.Text, out InpGainData))
             {
-                this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                 if (InpGainDataI < -300)
                 {
                     InpGainDataI = -300;
@@ -561,7 +561,7 @@ namespace DSP_Software
             {
                 if (pMainForm.filterInPutFerData(tb_PEQGain5.Text, out InpGainData))
                 {
-                    this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                    this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                     if (InpGainDataI < -300)
                     {
                         InpGainDataI = -300;
@@ -591,7 +591,7 @@ namespace DSP_Software
         {
             if (pMainForm.filterInPutFerData(tb_PEQGain5.Text, out InpGainData))
             {
-                this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                 if (InpGainDataI < -300)
                 {
                     InpGainDataI = -300;
@@ -624,7 +624,7 @@ namespace DSP_Software
             {
                 if (pMainForm.filterInPutFerData(tb_PEQGain6.Text, out InpGainData))
                 {
-                    this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                    this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                     if (InpGainDataI < -300)
                     {
                         InpGainDataI = -300;
@@ -654,7 +654,7 @@ namespace DSP_Software
         {
             if (pMainForm.filterInPutFerData(tb_PEQGain6.Text, out InpGainData))
             {
-                this.InpGainDataI = (int)((InpGainData + 0.05f) * 10.0f);
+                this.InpGainDataI = (int)Math.Floor((InpGainData + 0.05f) * 10.0f);
                 if (InpGainDataI < -300)
                 {
                     InpGainDataI = -300;

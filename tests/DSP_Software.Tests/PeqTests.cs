@@ -58,6 +58,14 @@ namespace DSP_Software.Tests
             Ui.Raise(Ui.Get<Control>(form, control), "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>Types a value, presses Enter, then leaves the box; the box shows it back unchanged.</summary>
+        private static void TypeAndLeave(Form form, string box, string text)
+        {
+            Ui.Type(form, box, text);
+            Ui.Raise(Ui.Get<TextBox>(form, box), "OnLeave", EventArgs.Empty);
+            Assert.Equal(text + ".0 dB", Ui.Get<TextBox>(form, box).Text);
+        }
+
         /// <summary>The stand-in's five bytes of a band: type, frequency, gain (lo, hi), width.</summary>
         private static int[] Band(MainForm main, int ch, int band)
         {
@@ -123,6 +131,9 @@ namespace DSP_Software.Tests
             Assert.Equal(main.ShowPEQBWStr[5], Ui.Get<TextBox>(six, "tb_PEQBW2").Text);
             Scroll(six, "PEQGain2_vsb", -30);
             Assert.Equal(30, Band(main, 0, 1)[2]);
+            TypeAndLeave(six, "tb_PEQGain2", "-6");
+            Assert.Equal(-60, main.EqFiltrGain[0, 1]);
+            Assert.Equal(-60, Band(main, 0, 1)[2]);
 
             Form4bPEQ four = Open4b(main);
             Ui.Type(four, "tb_PEQFer1", "1000Hz");
@@ -130,6 +141,9 @@ namespace DSP_Software.Tests
             Assert.True(CurveAt(four, 381, 73));
             Scroll(four, "PEQWidth1_vsb", 78 - 40);
             Assert.Equal(new[] { 0, 136, 60, 40 }, Band(main, 4, 0));
+            TypeAndLeave(four, "tb_PEQGain1", "-6");
+            Assert.Equal(-60, main.EqFiltrGain[4, 0]);
+            Assert.Equal(-60, Band(main, 4, 0)[2]);
 
             FormEQ eq = OpenEQ(main);
             Ui.Get<Button>(eq, "PEQ4_BT").PerformClick();
