@@ -15,6 +15,9 @@ namespace DSP_Software
             // mute buttons to the tab page only when OutCount is 6, and it ends by calling
             // RetInit, which reads OutCount.
             this.OutCount = 6;
+            // LineCount is set before the first UpdateUI and RefreshLed, which draw the input
+            // routes, input nodes and input function buttons from it.
+            this.LineCount = 2;
             InitializeComponent();
             SetLang();
             // InitMixerRes builds the node rectangles and line paths used by MixerDraw and the hit
@@ -25,11 +28,6 @@ namespace DSP_Software
             // pb_ShowRot_MouseDown focuses pb_ShowRot first, so that pressing Delete after
             // selecting routes reaches this handler.
             this.pb_ShowRot.KeyDown += new KeyEventHandler(this.pb_ShowRot_KeyDown);
-            // LineCount is assigned after the first UpdateUI and RefreshLed, so those calls saw
-            // its default of zero. They drew no input routes, input nodes or input function
-            // buttons, and they hid the input C controls. A later UpdateUI draws them using this
-            // value.
-            this.LineCount = 2;
         }
         //更新静音按钮背景图和文本
         private void Muted_BT_Paint(object sender, PaintEventArgs e) {
@@ -898,7 +896,7 @@ namespace DSP_Software
             for (int Jj = 0; Jj < 3; Jj++)
                 pMainForm.RotMixerData[Jj] |= (byte)(1 << Jj);
 
-            pMainForm.UpdateDeviceRot(4);
+            pMainForm.UpdateDeviceRot(11);
             //更新路由显示
             for (int Jj = 0; Jj < 6; Jj++)
             {
