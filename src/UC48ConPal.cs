@@ -4410,7 +4410,7 @@ namespace DSP_Software
             {
                 pMainForm.RotMixerData[i] = (byte)(pMainForm.RotMixerData[i] | (1 << i));
             }
-            pMainForm.UpdateDeviceRot(4);
+            pMainForm.UpdateDeviceRot(11);
             //
             for (int j = 0; j < 8; j++)
             {
