@@ -1972,7 +1972,7 @@ namespace DSP_Software
 		{
 			// Example: for n = 1, RotMixerData[1] |= 0x02, which routes input B to output 2.
 			for(int n = 0; n < 3; n++) pMainForm.RotMixerData[n] |= (byte)(0x01 << n);
-			pMainForm.UpdateDeviceRot((byte)(3+1));
+			pMainForm.UpdateDeviceRot((byte)11);
 
 			int i, j;
 			for(i = 0; i < 6; i++)

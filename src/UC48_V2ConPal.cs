@@ -3630,7 +3630,7 @@ namespace DSP_Software
         }
         /// <summary>
         /// Adds A to 1, B to 2, C to 3 and D to 4 on top of the existing routes; outputs 5-8 are
-        /// not touched. The update is sent with 4.
+        /// not touched. The update is sent with 11.
         /// </summary>
         private void Route_etc_Click(object sender, EventArgs e)
         {
@@ -3640,7 +3640,7 @@ namespace DSP_Software
                 // For example, i = 2 sets bit 0x04 in RotMixerData[2].
                 pMainForm.RotMixerData[i] = (byte)(pMainForm.RotMixerData[i] | (1 << i));
             }
-            pMainForm.UpdateDeviceRot(4);
+            pMainForm.UpdateDeviceRot(11);
             for (k = 0; k < 8; k++)
             {
                 for (j = 0; j < 4; j++)
