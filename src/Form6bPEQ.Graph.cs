@@ -16,23 +16,23 @@ namespace DSP_Software
         {
             if (this.FerRp_PB.Focused)
             {
-                short num;
-                byte num2;
+                short gainVal;
+                byte ferIndex;
                 // The horizontal position becomes a frequency index. The graph has a 10 pixel left
                 // margin, so e.X 11 reads table entry 1 and e.X 110 reads entry 100. At or left of
                 // the margin the index is 0, and from pixel 635 on it is pinned to 243. The table
                 // is therefore only read for entries 1 to 624.
                 if (e.X <= 10)
                 {
-                    num2 = 0;
+                    ferIndex = 0;
                 }
                 else if (e.X >= 0x27b)
                 {
-                    num2 = 0xf3;
+                    ferIndex = 0xf3;
                 }
                 else
                 {
-                    num2 = this.pMainForm.PEQFerRpImgPxToFerIndex[(e.X - 10)];
+                    ferIndex = this.pMainForm.PEQFerRpImgPxToFerIndex[(e.X - 10)];
                 }
                 // The vertical position becomes a gain in the units of EqFiltrGain, with pixel 100
                 // as zero and about 2.22 units per pixel upward. The gain is 150 at or above pixel
@@ -40,15 +40,15 @@ namespace DSP_Software
                 // gives -90 * 2.222222 = -199.99998, stored as -199.
                 if (e.Y <= 0x20)
                 {
-                    num = 150;
+                    gainVal = 150;
                 }
                 else if (e.Y >= 0xeb)
                 {
-                    num = -300;
+                    gainVal = -300;
                 }
                 else
                 {
-                    num = (short) ((100f - ((float) e.Y)) * 2.222222f);
+                    gainVal = (short) ((100f - ((float) e.Y)) * 2.222222f);
                 }
                 if (this.FilterResponseSet == 1)
                 {
@@ -57,36 +57,36 @@ namespace DSP_Software
                     // while a peak band (type 0) keeps the full -300.
                     if ((this.pMainForm.EqFiltrTyp[this.ConID, 0] == 4) || (this.pMainForm.EqFiltrTyp[this.ConID, 0] == 3))
                     {
-                        if (num2 < 0xb7)
+                        if (ferIndex < 0xb7)
                         {
-                            num2 = 0xb7;
+                            ferIndex = 0xb7;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     else if ((this.pMainForm.EqFiltrTyp[this.ConID, 0] == 2) || (this.pMainForm.EqFiltrTyp[this.ConID, 0] == 1))
                     {
                         // Types 1 and 2 are the low shelves. Their frequency index is capped at
                         // 160, with the same -150 gain floor.
-                        if (num2 > 160)
+                        if (ferIndex > 160)
                         {
-                            num2 = 160;
+                            ferIndex = 160;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     // The device is only updated when the point lands on a new frequency index or
                     // gain, so movement within one cell sends nothing. The arrays are written
                     // before UpdateDeviceEQ and the redraw. UpDateChFilterData takes the 1-based
                     // band number, while the arrays and UpdateDeviceEQ take the 0-based index.
-                    if ((this.pMainForm.EqFiltrFo[this.ConID, 0] != num2) || (this.pMainForm.EqFiltrGain[this.ConID, 0] != num))
+                    if ((this.pMainForm.EqFiltrFo[this.ConID, 0] != ferIndex) || (this.pMainForm.EqFiltrGain[this.ConID, 0] != gainVal))
                     {
-                        this.pMainForm.EqFiltrFo[this.ConID, 0] = num2;
-                        this.pMainForm.EqFiltrGain[this.ConID, 0] = num;
+                        this.pMainForm.EqFiltrFo[this.ConID, 0] = ferIndex;
+                        this.pMainForm.EqFiltrGain[this.ConID, 0] = gainVal;
                         this.pMainForm.UpdateDeviceEQ((byte) this.ConID, 0, 0);
                         this.UpDateChFilterData(1);
                         this.UpdateTextUI();
@@ -97,30 +97,30 @@ namespace DSP_Software
                     // Same clamping and change test as band 0, applied to band 1.
                     if ((this.pMainForm.EqFiltrTyp[this.ConID, 1] == 4) || (this.pMainForm.EqFiltrTyp[this.ConID, 1] == 3))
                     {
-                        if (num2 < 0xb7)
+                        if (ferIndex < 0xb7)
                         {
-                            num2 = 0xb7;
+                            ferIndex = 0xb7;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     else if ((this.pMainForm.EqFiltrTyp[this.ConID, 1] == 2) || (this.pMainForm.EqFiltrTyp[this.ConID, 1] == 1))
                     {
-                        if (num2 > 160)
+                        if (ferIndex > 160)
                         {
-                            num2 = 160;
+                            ferIndex = 160;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
-                    if ((this.pMainForm.EqFiltrFo[this.ConID, 1] != num2) || (this.pMainForm.EqFiltrGain[this.ConID, 1] != num))
+                    if ((this.pMainForm.EqFiltrFo[this.ConID, 1] != ferIndex) || (this.pMainForm.EqFiltrGain[this.ConID, 1] != gainVal))
                     {
-                        this.pMainForm.EqFiltrFo[this.ConID, 1] = num2;
-                        this.pMainForm.EqFiltrGain[this.ConID, 1] = num;
+                        this.pMainForm.EqFiltrFo[this.ConID, 1] = ferIndex;
+                        this.pMainForm.EqFiltrGain[this.ConID, 1] = gainVal;
                         this.pMainForm.UpdateDeviceEQ((byte) this.ConID, 0, 1);
                         this.UpDateChFilterData(2);
                         this.UpdateTextUI();
@@ -130,30 +130,30 @@ namespace DSP_Software
                 {
                     if ((this.pMainForm.EqFiltrTyp[this.ConID, 2] == 4) || (this.pMainForm.EqFiltrTyp[this.ConID, 2] == 3))
                     {
-                        if (num2 < 0xb7)
+                        if (ferIndex < 0xb7)
                         {
-                            num2 = 0xb7;
+                            ferIndex = 0xb7;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     else if ((this.pMainForm.EqFiltrTyp[this.ConID, 2] == 2) || (this.pMainForm.EqFiltrTyp[this.ConID, 2] == 1))
                     {
-                        if (num2 > 160)
+                        if (ferIndex > 160)
                         {
-                            num2 = 160;
+                            ferIndex = 160;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
-                    if ((this.pMainForm.EqFiltrFo[this.ConID, 2] != num2) || (this.pMainForm.EqFiltrGain[this.ConID, 2] != num))
+                    if ((this.pMainForm.EqFiltrFo[this.ConID, 2] != ferIndex) || (this.pMainForm.EqFiltrGain[this.ConID, 2] != gainVal))
                     {
-                        this.pMainForm.EqFiltrFo[this.ConID, 2] = num2;
-                        this.pMainForm.EqFiltrGain[this.ConID, 2] = num;
+                        this.pMainForm.EqFiltrFo[this.ConID, 2] = ferIndex;
+                        this.pMainForm.EqFiltrGain[this.ConID, 2] = gainVal;
                         this.pMainForm.UpdateDeviceEQ((byte) this.ConID, 0, 2);
                         this.UpDateChFilterData(3);
                         this.UpdateTextUI();
@@ -163,30 +163,30 @@ namespace DSP_Software
                 {
                     if ((this.pMainForm.EqFiltrTyp[this.ConID, 3] == 4) || (this.pMainForm.EqFiltrTyp[this.ConID, 3] == 3))
                     {
-                        if (num2 < 0xb7)
+                        if (ferIndex < 0xb7)
                         {
-                            num2 = 0xb7;
+                            ferIndex = 0xb7;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     else if ((this.pMainForm.EqFiltrTyp[this.ConID, 3] == 2) || (this.pMainForm.EqFiltrTyp[this.ConID, 3] == 1))
                     {
-                        if (num2 > 160)
+                        if (ferIndex > 160)
                         {
-                            num2 = 160;
+                            ferIndex = 160;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
-                    if ((this.pMainForm.EqFiltrFo[this.ConID, 3] != num2) || (this.pMainForm.EqFiltrGain[this.ConID, 3] != num))
+                    if ((this.pMainForm.EqFiltrFo[this.ConID, 3] != ferIndex) || (this.pMainForm.EqFiltrGain[this.ConID, 3] != gainVal))
                     {
-                        this.pMainForm.EqFiltrFo[this.ConID, 3] = num2;
-                        this.pMainForm.EqFiltrGain[this.ConID, 3] = num;
+                        this.pMainForm.EqFiltrFo[this.ConID, 3] = ferIndex;
+                        this.pMainForm.EqFiltrGain[this.ConID, 3] = gainVal;
                         this.pMainForm.UpdateDeviceEQ((byte) this.ConID, 0, 3);
                         this.UpDateChFilterData(4);
                         this.UpdateTextUI();
@@ -196,30 +196,30 @@ namespace DSP_Software
                 {
                     if ((this.pMainForm.EqFiltrTyp[this.ConID, 4] == 4) || (this.pMainForm.EqFiltrTyp[this.ConID, 4] == 3))
                     {
-                        if (num2 < 0xb7)
+                        if (ferIndex < 0xb7)
                         {
-                            num2 = 0xb7;
+                            ferIndex = 0xb7;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     else if ((this.pMainForm.EqFiltrTyp[this.ConID, 4] == 2) || (this.pMainForm.EqFiltrTyp[this.ConID, 4] == 1))
                     {
-                        if (num2 > 160)
+                        if (ferIndex > 160)
                         {
-                            num2 = 160;
+                            ferIndex = 160;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
-                    if ((this.pMainForm.EqFiltrFo[this.ConID, 4] != num2) || (this.pMainForm.EqFiltrGain[this.ConID, 4] != num))
+                    if ((this.pMainForm.EqFiltrFo[this.ConID, 4] != ferIndex) || (this.pMainForm.EqFiltrGain[this.ConID, 4] != gainVal))
                     {
-                        this.pMainForm.EqFiltrFo[this.ConID, 4] = num2;
-                        this.pMainForm.EqFiltrGain[this.ConID, 4] = num;
+                        this.pMainForm.EqFiltrFo[this.ConID, 4] = ferIndex;
+                        this.pMainForm.EqFiltrGain[this.ConID, 4] = gainVal;
                         this.pMainForm.UpdateDeviceEQ((byte) this.ConID, 0, 4);
                         this.UpDateChFilterData(5);
                         this.UpdateTextUI();
@@ -229,30 +229,30 @@ namespace DSP_Software
                 {
                     if ((this.pMainForm.EqFiltrTyp[this.ConID, 5] == 4) || (this.pMainForm.EqFiltrTyp[this.ConID, 5] == 3))
                     {
-                        if (num2 < 0xb7)
+                        if (ferIndex < 0xb7)
                         {
-                            num2 = 0xb7;
+                            ferIndex = 0xb7;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
                     else if ((this.pMainForm.EqFiltrTyp[this.ConID, 5] == 2) || (this.pMainForm.EqFiltrTyp[this.ConID, 5] == 1))
                     {
-                        if (num2 > 160)
+                        if (ferIndex > 160)
                         {
-                            num2 = 160;
+                            ferIndex = 160;
                         }
-                        if (num < -150)
+                        if (gainVal < -150)
                         {
-                            num = -150;
+                            gainVal = -150;
                         }
                     }
-                    if ((this.pMainForm.EqFiltrFo[this.ConID, 5] != num2) || (this.pMainForm.EqFiltrGain[this.ConID, 5] != num))
+                    if ((this.pMainForm.EqFiltrFo[this.ConID, 5] != ferIndex) || (this.pMainForm.EqFiltrGain[this.ConID, 5] != gainVal))
                     {
-                        this.pMainForm.EqFiltrFo[this.ConID, 5] = num2;
-                        this.pMainForm.EqFiltrGain[this.ConID, 5] = num;
+                        this.pMainForm.EqFiltrFo[this.ConID, 5] = ferIndex;
+                        this.pMainForm.EqFiltrGain[this.ConID, 5] = gainVal;
                         this.pMainForm.UpdateDeviceEQ((byte) this.ConID, 0, 5);
                         this.UpDateChFilterData(6);
                         this.UpdateTextUI();

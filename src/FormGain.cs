@@ -172,19 +172,19 @@ namespace DSP_Software
                 // 73 is the bar top at 0 dB (60) plus half the bar height (13), so the cursor
                 // tracks the bar's centre. For example, y = 73 gives 0 and y = 20 gives 109 (10.9
                 // dB).
-                int num = (int) ((73f - e.Y) * 2.071713f);
-                if (num < -400)
+                int volume = (int) ((73f - e.Y) * 2.071713f);
+                if (volume < -400)
                 {
-                    num = -400;
+                    volume = -400;
                 }
-                if (num > 120)
+                if (volume > 120)
                 {
-                    num = 120;
+                    volume = 120;
                 }
                 // Skips the device update while the drag stays within the same tenth.
-                if (pMainForm.ChVolume[ConID] != num)
+                if (pMainForm.ChVolume[ConID] != volume)
                 {
-                    pMainForm.ChVolume[ConID] = (short) num;
+                    pMainForm.ChVolume[ConID] = (short) volume;
                     pMainForm.UpdateDeviceGain((byte) ConID);
                     UpDateUI();
                 }
