@@ -32,8 +32,7 @@ namespace DSP_Software
             this.SetLang();
             for (int i = 0; i < 30; i++)
             {
-                object[] objArray1 = new object[] { (i + 1).ToString("00"), "  ", Encoding.ASCII.GetString(this.pMainForm.AllUserProgName, i * 20, 20) };
-                this.PresetListBox.Items.Add(string.Concat(objArray1));
+                this.PresetListBox.Items.Add(string.Concat((i + 1).ToString("00"), "  ", Encoding.ASCII.GetString(this.pMainForm.AllUserProgName, i * 20, 20)));
             }
             // Starts on the first slot. The number and name boxes are filled here as well as by
             // the selection handler.
@@ -150,8 +149,7 @@ namespace DSP_Software
             this.PresetListBox.Items.Clear();
             for (int i = 0; i < 30; i++)
             {
-                object[] objArray1 = new object[] { (i + 1).ToString("00"), "  ", Encoding.ASCII.GetString(this.pMainForm.AllUserProgName, i * 20, 20) };
-                this.PresetListBox.Items.Add(string.Concat(objArray1));
+                this.PresetListBox.Items.Add(string.Concat((i + 1).ToString("00"), "  ", Encoding.ASCII.GetString(this.pMainForm.AllUserProgName, i * 20, 20)));
             }
             this.PresetListBox.SelectedIndex = selectedIndex;
         }
