@@ -1946,7 +1946,7 @@ namespace DSP_Software
 			// 0x0F sets bits 0-3, so the fourth input bit is set too, although only bits 0-2 are
 			// loaded back into MixerData below.
 			for(int n = 0; n < 6; n++) pMainForm.RotMixerData[n] = 0x0F;
-			pMainForm.UpdateDeviceRot((byte)(10+1));
+			pMainForm.UpdateDeviceRot(11);
 
 			int i, j;
 			for(i = 0; i < 6; i++)
@@ -1972,7 +1972,7 @@ namespace DSP_Software
 		{
 			// Example: for n = 1, RotMixerData[1] |= 0x02, which routes input B to output 2.
 			for(int n = 0; n < 3; n++) pMainForm.RotMixerData[n] |= (byte)(0x01 << n);
-			pMainForm.UpdateDeviceRot((byte)11);
+			pMainForm.UpdateDeviceRot(11);
 
 			int i, j;
 			for(i = 0; i < 6; i++)
@@ -2007,7 +2007,7 @@ namespace DSP_Software
 			// Eight bytes are cleared here, so pMainForm.RotMixerData must hold at least eight
 			// entries.
 			for(int i = 0; i < 8; i++) pMainForm.RotMixerData[i] = 0;
-			pMainForm.UpdateDeviceRot((byte)(7+4));
+			pMainForm.UpdateDeviceRot(11);
 			RotSetNodeCfg = false;
 			Graphics mg = Graphics.FromImage(MixerImage);
 				MixerDraw(mg);
@@ -2031,7 +2031,7 @@ namespace DSP_Software
 					// B, 0xFB for C. Routes from other inputs stay.
 					pMainForm.RotMixerData[i] = (byte)(pMainForm.RotMixerData[i] & 0xFE);
 				}
-				pMainForm.UpdateDeviceRot((byte)11);
+				pMainForm.UpdateDeviceRot(11);
 			}
 			else if((RotSetNode == 1)&&(RotSetNodeCfg==true))
 			{
@@ -2041,7 +2041,7 @@ namespace DSP_Software
 					MixerLineS[1, i] = false;
 					pMainForm.RotMixerData[i] = (byte)(pMainForm.RotMixerData[i] & 0xFD);
 				}
-				pMainForm.UpdateDeviceRot((byte)11);
+				pMainForm.UpdateDeviceRot(11);
 			}
 			else if((RotSetNode == 2)&&(RotSetNodeCfg==true))
 			{
@@ -2051,7 +2051,7 @@ namespace DSP_Software
 					MixerLineS[2, i] = false;
 					pMainForm.RotMixerData[i] = (byte)(pMainForm.RotMixerData[i] & 0xFB);
 				}
-				pMainForm.UpdateDeviceRot((byte)11);
+				pMainForm.UpdateDeviceRot(11);
 			}
 			else if((RotSetNode == 4) && (RotSetNodeCfg==true))
 			{
@@ -2924,7 +2924,7 @@ namespace DSP_Software
 							// RotMixerData[2] |= 0x02.
 							pMainForm.RotMixerData[RotSetTrgNode-4] = (byte)(pMainForm.RotMixerData[RotSetTrgNode-4] | (0x01 << RotSetNode));
 							MixerLineS[RotSetNode, RotSetTrgNode-4] = true;
-							pMainForm.UpdateDeviceRot((byte)11);
+							pMainForm.UpdateDeviceRot(11);
 						}
 					}
 					else if(RotSetNode < 12)
@@ -2933,7 +2933,7 @@ namespace DSP_Software
 						{
 							pMainForm.RotMixerData[RotSetNode-4] = (byte)(pMainForm.RotMixerData[RotSetNode-4] | (0x01 << RotSetTrgNode));
 							MixerLineS[RotSetTrgNode, RotSetNode-4] = true;
-							pMainForm.UpdateDeviceRot((byte)11);
+							pMainForm.UpdateDeviceRot(11);
 						}
 					}
 					// Reloads MixerData from pMainForm so the drawn routes match what was stored,
